@@ -165,43 +165,42 @@ namespace TreeViewTest
         {
             // Only Person arguments are handled, and any other parameter, including null, does
             // nothing.
-            if (parameter != null && parameter is Person)
+            if (parameter is Person item)
             {
-                Person item = parameter as Person;
                 object parent = item.Parent;
 
-                if (parent is ObservableCollection<Person>)
+                if (parent is ObservableCollection<Person> roots)
                 {
                     // For example, deleting Item 3 from ten roots gives index 3 and leaves nine,
                     // so Item 2 is selected. Deleting Item 0 takes the else branch and selects
                     // Item 1, which has shifted to index 0. If the list becomes empty, nothing is
                     // selected. Only Select = true is set, and no other item's flag is cleared.
-                    int index = (item.Parent as ObservableCollection<Person>).IndexOf(item);
-                    (parent as ObservableCollection<Person>).RemoveAt(index);
-                    if (index >= 1 && (parent as ObservableCollection<Person>).Count >= 1)
+                    int index = roots.IndexOf(item);
+                    roots.RemoveAt(index);
+                    if (index >= 1 && roots.Count >= 1)
                     {
-                        (parent as ObservableCollection<Person>)[index - 1].Select = true;
+                        roots[index - 1].Select = true;
                     }
-                    else if (index == 0 && (parent as ObservableCollection<Person>).Count > 0)
+                    else if (index == 0 && roots.Count > 0)
                     {
-                        (parent as ObservableCollection<Person>)[0].Select = true;
+                        roots[0].Select = true;
                     }
                 }
-                else if (parent is Person)
+                else if (parent is Person parentPerson)
                 {
-                    int index = (parent as Person).Children.IndexOf(item);
-                    (parent as Person).Children.RemoveAt(index);
+                    int index = parentPerson.Children.IndexOf(item);
+                    parentPerson.Children.RemoveAt(index);
 
                     // The same rule applies within a parent's Children. Deleting Item 4.0 selects
                     // Item 4.1, while deleting a last remaining child selects nothing, not even
                     // its parent.
-                    if (index >= 1 && (parent as Person).Children.Count >= 1)
+                    if (index >= 1 && parentPerson.Children.Count >= 1)
                     {
-                        (parent as Person).Children[index - 1].Select = true;
+                        parentPerson.Children[index - 1].Select = true;
                     }
-                    else if (index == 0 && (parent as Person).Children.Count > 0)
+                    else if (index == 0 && parentPerson.Children.Count > 0)
                     {
-                        (parent as Person).Children[0].Select = true;
+                        parentPerson.Children[0].Select = true;
                     }
                 }
             }
