@@ -27,10 +27,10 @@ namespace TreeViewTest
         {
             var treeViewItem = e.Options.Destination as RadTreeViewItem;
 
-            if (e.Options.Destination != null && e.Options.Destination is RadTreeViewItem && ((treeViewItem.DropPosition == Telerik.Windows.Controls.DropPosition.Before) || (treeViewItem.DropPosition == Telerik.Windows.Controls.DropPosition.After)))
+            if (treeViewItem != null && (treeViewItem.DropPosition == DropPosition.Before || treeViewItem.DropPosition == DropPosition.After))
             {
                 ContentControl cue = new ContentControl();
-                cue.Content = (e.Options.Destination as RadTreeViewItem).DataContext;
+                cue.Content = treeViewItem.DataContext;
                 cue.ContentTemplate = this.Resources["DragCueTemplate"] as DataTemplate;
 
                 e.Options.DragCue = cue;
