@@ -56,13 +56,13 @@ namespace TreeViewTest
                 {
                     // A child's Parent is its Person, and its three flags keep their default of
                     // false.
-                    var item1 = new Person
+                    var child = new Person
                     {
                         Name = string.Format("Item {0}.{1}", i, j),
                         Parent = item
 
                     };
-                    item.Children.Add(item1);
+                    item.Children.Add(child);
 
                 }
                 results.Add(item);
