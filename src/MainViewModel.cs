@@ -156,8 +156,7 @@ namespace TreeViewTest
         }
 
         /// <summary>
-        /// Not raised anywhere in the shown code, and since CanExecute always returns true, the
-        /// command stays enabled.
+        /// Never raised, and since CanExecute always returns true, the command stays enabled.
         /// </summary>
         public event EventHandler CanExecuteChanged;
 
